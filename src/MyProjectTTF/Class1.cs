@@ -144,10 +144,10 @@ namespace MyProjectTTF
              Element close = Find.ByContent("New Testing");
            Actions.ScrollToVisible(close);
            Actions.Click(close);
+           Manager.DialogMonitor.AddDialog(new ConfirmDialog((Browser)ActiveBrowser, DialogButton.OK));
+           Manager.DialogMonitor.Start();
            Element confirmButton = Find.ByXPath("//button[contains(text(),'Show Me Confirmation')]");
            Actions.Click(confirmButton);
-           Manager.DialogMonitor.AddDialog(new AlertDialog((Browser)ActiveBrowser, DialogButton.OK));
-           Manager.DialogMonitor.Start();
 
   
 

@@ -48,6 +48,7 @@ namespace ArtOfTest.WebAii.Core
         {
             DialogOpener = opener;
             Manager.DialogMonitor.Handle();
+            WaitUntilReady();
         }
     }
 

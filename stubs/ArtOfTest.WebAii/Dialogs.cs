@@ -51,6 +51,8 @@ namespace ArtOfTest.WebAii.Win32.Dialogs
 
     public class AlertDialog : Dialog
     {
+        internal string Kind = "alert";
+
         public AlertDialog(Browser browser, DialogButton button)
         {
             Browser = browser;
@@ -60,8 +62,16 @@ namespace ArtOfTest.WebAii.Win32.Dialogs
         internal override void Handle()
         {
             var message = Browser.Message.Match(Browser.DialogOpener?.Node.GetAttributeValue("onclick", "") ?? "");
-            if (message.Success)
+            if (message.Groups[1].Value == Kind)
                 Close(message.Groups[1] + " '" + message.Groups[2] + "'");
+        }
+    }
+
+    public class ConfirmDialog : AlertDialog
+    {
+        public ConfirmDialog(Browser browser, DialogButton button) : base(browser, button)
+        {
+            Kind = "confirm";
         }
     }
 
