@@ -13,11 +13,7 @@ namespace ArtOfTest.WebAii.Win32
 
         public void AddDialog(Dialog dialog) => dialogs.Add(dialog);
 
-        public void Start()
-        {
-            started = true;
-            Handle();
-        }
+        public void Start() => started = true;
 
         internal void Handle()
         {
