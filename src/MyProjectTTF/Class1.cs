@@ -127,7 +127,7 @@ namespace MyProjectTTF
            Manager.Settings.UnexpectedDialogAction = UnexpectedDialogAction.DoNotHandle;
            
 
-           FileUploadDialog fileUploadDialog = new FileUploadDialog((Browser)ActiveBrowser, @"D:\upload.txt", DialogButton.OPEN, "Browse_");
+           FileUploadDialog fileUploadDialog = new FileUploadDialog(ActiveBrowser, @"D:\upload.txt", DialogButton.OPEN, "Browse_");
            
            Manager.DialogMonitor.AddDialog(fileUploadDialog);
            Manager.DialogMonitor.Start();
@@ -144,7 +144,7 @@ namespace MyProjectTTF
              Element close = Find.ByContent("New Testing");
            Actions.ScrollToVisible(close);
            Actions.Click(close);
-           Manager.DialogMonitor.AddDialog(new ConfirmDialog((Browser)ActiveBrowser, DialogButton.OK));
+           Manager.DialogMonitor.AddDialog(new ConfirmDialog(ActiveBrowser, DialogButton.OK));
            Manager.DialogMonitor.Start();
            Element confirmButton = Find.ByXPath("//button[contains(text(),'Show Me Confirmation')]");
            Actions.Click(confirmButton);
@@ -200,8 +200,7 @@ namespace MyProjectTTF
            Actions.Click(close);
            Thread.Sleep(5000);
            
-           string Xpath_for = "//div[@id='content']/div/div[1]/img";
-           HtmlDiv result = Manager.Current.ActiveBrowser.Find.ByExpression<HtmlDiv>("Xpath=" + Xpath_for);
+           HtmlDiv result = Manager.Current.ActiveBrowser.Find.ByExpression<HtmlDiv>("Xpath=//div[@id='content']/div/div[1]/img");
            Assert.IsNotNull(result);
            
            result.MouseHover();
