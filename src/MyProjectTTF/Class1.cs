@@ -43,11 +43,11 @@ namespace MyProjectTTF
            Element searchBox = Find.ById("lst-ib");
            System.Threading.Thread.Sleep(10000);
            Manager.ActiveBrowser.Actions.SetText(searchBox, "telerik");
-           Element appsLink = Find.ById("gb_70");
-           if (appsLink != null)
+           Element signInLink = Find.ById("gb_70");
+           if (signInLink != null)
            {
                Console.WriteLine("not null");
-               Manager.ActiveBrowser.Actions.Click(appsLink);
+               Manager.ActiveBrowser.Actions.Click(signInLink);
                System.Threading.Thread.Sleep(50000);
            }
            else
@@ -81,9 +81,9 @@ namespace MyProjectTTF
        [Test]
        public void Entertext()
        {
-           Element close = Find.ByContent("New Testing");
-           Actions.ScrollToVisible(close);
-           Actions.Click(close);
+           Element newTestingLink = Find.ByContent("New Testing");
+           Actions.ScrollToVisible(newTestingLink);
+           Actions.Click(newTestingLink);
            Thread.Sleep(1000);
            Element newTestingElement = Manager.ActiveBrowser.Find.ByName("New Testing");
            Element firstNameBox = Find.ByName("fname");
@@ -94,9 +94,9 @@ namespace MyProjectTTF
        [Test]
        public void Checkandunchekbox()
        {
-           Element close = Find.ByContent("New Testing");
-           Actions.ScrollToVisible(close);
-           Actions.Click(close);
+           Element newTestingLink = Find.ByContent("New Testing");
+           Actions.ScrollToVisible(newTestingLink);
+           Actions.Click(newTestingLink);
            Element bikeCheckBox = Find.ByXPath("//input[@value='Bike']");
            Actions.Check(bikeCheckBox, true);
            Element sameBikeCheckBox = Find.ByXPath("//input[@value='Bike']");
@@ -107,9 +107,9 @@ namespace MyProjectTTF
        [Test]
        public void Radiobutton()
        {
-           Element close = Find.ByContent("New Testing");
-           Actions.ScrollToVisible(close);
-           Actions.Click(close);
+           Element newTestingLink = Find.ByContent("New Testing");
+           Actions.ScrollToVisible(newTestingLink);
+           Actions.Click(newTestingLink);
           
            Element maleRadio = Find.ByXPath("//input[@value='male']");
            Actions.Click(maleRadio);
@@ -121,9 +121,9 @@ namespace MyProjectTTF
        [Test]
        public void Fileupload()
        {
-            Element close = Find.ByContent("New Testing");
-           Actions.ScrollToVisible(close);
-           Actions.Click(close);
+            Element newTestingLink = Find.ByContent("New Testing");
+           Actions.ScrollToVisible(newTestingLink);
+           Actions.Click(newTestingLink);
            Manager.Settings.UnexpectedDialogAction = UnexpectedDialogAction.DoNotHandle;
            
 
@@ -141,9 +141,9 @@ namespace MyProjectTTF
        [Test]
        public void Alert()
        {
-             Element close = Find.ByContent("New Testing");
-           Actions.ScrollToVisible(close);
-           Actions.Click(close);
+             Element newTestingLink = Find.ByContent("New Testing");
+           Actions.ScrollToVisible(newTestingLink);
+           Actions.Click(newTestingLink);
            Manager.DialogMonitor.AddDialog(new ConfirmDialog(ActiveBrowser, DialogButton.OK));
            Manager.DialogMonitor.Start();
            Element confirmButton = Find.ByXPath("//button[contains(text(),'Show Me Confirmation')]");
@@ -158,9 +158,9 @@ namespace MyProjectTTF
        [Test]
        public void Dropdown()
        {
-           Element close = Find.ByContent("New Testing");
-           Actions.ScrollToVisible(close);
-           Actions.Click(close);
+           Element newTestingLink = Find.ByContent("New Testing");
+           Actions.ScrollToVisible(newTestingLink);
+           Actions.Click(newTestingLink);
            Element carSelect = Find.ByXPath(".//*[@id='post-body-3647323225296998740']/div[1]/select");
            Actions.SelectDropDown(carSelect,"Audi");
 
@@ -196,8 +196,8 @@ namespace MyProjectTTF
        {
            Manager.LaunchNewBrowser(BrowserType.InternetExplorer);
            ActiveBrowser.NavigateTo("http://the-internet.herokuapp.com/",true);
-           Element close = Find.ByXPath("//a[contains(text(),'Hovers')]");
-           Actions.Click(close);
+           Element hoversLink = Find.ByXPath("//a[contains(text(),'Hovers')]");
+           Actions.Click(hoversLink);
            Thread.Sleep(5000);
            
            HtmlDiv result = Manager.Current.ActiveBrowser.Find.ByExpression<HtmlDiv>("Xpath=//div[@id='content']/div/div[1]/img");
