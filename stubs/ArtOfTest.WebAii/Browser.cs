@@ -10,7 +10,7 @@ namespace ArtOfTest.WebAii.Core
 {
     public class Browser
     {
-        internal static readonly Regex Message = new(@"(alert|confirm)\('(.*?)'");
+        internal static readonly Regex Message = new(@"confirm\('(.*?)'");
         internal readonly Manager Manager;
         internal HtmlDocument Page;
         internal Uri Url;
@@ -107,11 +107,7 @@ namespace ArtOfTest.WebAii.Core
             var node = element.Node;
             var type = node.GetAttributeValue("type", "");
             if (type == "radio")
-            {
-                foreach (var radio in node.OwnerDocument.DocumentNode.SelectNodes($"//input[@type='radio'][@name='{node.GetAttributeValue("name", "")}']"))
-                    radio.Attributes.Remove("checked");
                 node.SetAttributeValue("checked", "checked");
-            }
             element.Log("Click");
             if (type == "file" || Browser.Message.IsMatch(node.GetAttributeValue("onclick", "")))
                 element.Browser.OpenDialog(element);

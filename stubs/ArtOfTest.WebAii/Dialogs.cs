@@ -45,11 +45,9 @@ namespace ArtOfTest.WebAii.Win32.Dialogs
         }
     }
 
-    public class AlertDialog : Dialog
+    public class ConfirmDialog : Dialog
     {
-        internal string Kind = "alert";
-
-        public AlertDialog(Browser browser, DialogButton button)
+        public ConfirmDialog(Browser browser, DialogButton button)
         {
             Browser = browser;
             Button = button;
@@ -58,16 +56,8 @@ namespace ArtOfTest.WebAii.Win32.Dialogs
         internal override void Handle()
         {
             var message = Browser.Message.Match(Browser.DialogOpener?.Node.GetAttributeValue("onclick", "") ?? "");
-            if (message.Groups[1].Value == Kind)
-                Close(message.Groups[1] + " '" + message.Groups[2] + "'");
-        }
-    }
-
-    public class ConfirmDialog : AlertDialog
-    {
-        public ConfirmDialog(Browser browser, DialogButton button) : base(browser, button)
-        {
-            Kind = "confirm";
+            if (message.Success)
+                Close("confirm '" + message.Groups[1] + "'");
         }
     }
 
